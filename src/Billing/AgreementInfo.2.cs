@@ -1,0 +1,31 @@
+using System.ComponentModel.DataAnnotations;
+
+namespace velrora.pro.api.Billing;
+
+public class AgreementInfo
+{
+    [Required(ErrorMessage = "Required field")]
+    [Display(Name = "Signer name in dative")]
+    public string FIODative { get; set; }
+
+    [Required(ErrorMessage = "Required field")]
+    [Display(Name = "Position in dative")]
+    public string PositionDative { get; set; }
+    [Required(ErrorMessage = "Required field")]
+    [Display(Name = "Signer name")]
+    public string FIO { get; set; } = string.Empty;
+    [Required(ErrorMessage = "Required field")]
+    [Display(Name = "Position")]
+    public string Position { get; set; } = string.Empty;
+
+    [Required(ErrorMessage = "Required field")]
+    [Display(Name = "Signer name in genitive")]
+    public string FIOGenitive { get; set; } = string.Empty;
+    [Required(ErrorMessage = "Required field")]
+    [Display(Name = "Position in genitive")]
+    public string PositionGenitive { get; set; } = string.Empty;
+
+    [Required(ErrorMessage = "Required field")]
+    [Display(Name = "Acts basis on")]
+    public string ActsBasis { get; set; } = string.Empty;
+}

@@ -1,0 +1,6 @@
+namespace velrora.pro.api.K8s;
+
+public enum AppState
+{
+    EXISTS, NOTFOUND
+}

@@ -1,0 +1,14 @@
+namespace velrora.pro.api.K8s.Meta
+{
+    public static class Kube
+    {
+        public const string TITLE = "Title";
+        public const string LOCATION = "Location";
+        public const string APPTYPE = "AppType";
+        public const string APPKIND = "AppKind";
+        public const string QUOTA = "Quota";
+        public const string VOLUMES = "Volumes";
+        public const string VARIABLES = "Variables";
+        public const string NFSCLIENT = "NfsClient";
+    }
+}

@@ -1,0 +1,8 @@
+namespace velrora.pro.api.K8s;
+
+public enum QuotaModel
+{
+    JUNIOR,
+    MIDDLE,
+    SENIOR
+}

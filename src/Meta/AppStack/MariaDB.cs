@@ -1,0 +1,6 @@
+namespace velrora.pro.api.Meta.AppStack;
+
+public static class MariaDB
+{
+    public const string NODE = "Node";
+}

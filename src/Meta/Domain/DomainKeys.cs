@@ -1,0 +1,6 @@
+namespace velrora.pro.api.Meta.Domain;
+
+public static class DomainKeys
+{
+    public const string DOMAINNAME = "DomainName";
+}

@@ -1,0 +1,6 @@
+namespace velrora.pro.api.Meta.Storage;
+
+public static class StorKeys
+{
+    public const string STORAGESIZE = "StorageSize";
+}

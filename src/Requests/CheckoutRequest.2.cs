@@ -1,0 +1,9 @@
+using System;
+
+namespace velrora.pro.api.Requests
+{
+    public class CheckoutRequest
+    {
+        public string[] OrderIds { get; set; } = Array.Empty<string>();
+    }
+}

@@ -1,0 +1,7 @@
+namespace velrora.pro.api.Requests
+{
+    public class CreateAppRequest
+    {
+        public string DomainName { get; set; }
+    }
+}
