@@ -1,5 +1,4 @@
 using velrora.pro.api.Billing;
-using velrora.pro.api.Common;
 using System;
 
 namespace velrora.pro.api
@@ -14,25 +13,5 @@ namespace velrora.pro.api
         Deleted, // Расторгнут / Удален
         Renewed, // Продлен (начало новой пачки предоплаченных дней)
         PriceChanged // Цена за часть (параметры ресурсов) изменена
-    }
-}
-
-namespace velrora.pro.api.Billing
-{
-    /// <summary>
-    /// Журнал событий жизненного цикла учетной записи (Events of service).
-    /// </summary>
-    public class ServiceBillingEvent
-    {
-        public virtual string ID { get; set; }
-        public virtual string ServiceInstanceID { get; set; }
-
-        public virtual BillingEventType EventType { get; set; }
-        public OrderState? OldStatus { get; set; }
-        public OrderState? NewStatus { get; set; }
-
-        public DateTime EventTimestamp { get; set; }
-        public string OldPlanLevel { get; set; } = string.Empty; // Подробности (например, "Смена с start на pro" или "Добавлено 10 GB Storage")
-        public string NewPlanLevel { get; set; } = string.Empty; // Подробности (например, "Смена с start на pro" или "Добавлено 10 GB Storage")
     }
 }

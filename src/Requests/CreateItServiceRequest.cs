@@ -6,6 +6,7 @@
  */
 using System;
 using System.Linq;
+using velrora.pro.api.Billing;
 
 namespace velrora.pro.api.Requests
 {

@@ -1,0 +1,3 @@
+namespace velrora.pro.api.App;
+
+public class Volume { }

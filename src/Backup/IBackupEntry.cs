@@ -1,7 +1,0 @@
-namespace velrora.pro.api.Backup;
-
-public interface IBackupEntry
-{
-    public string Name { get; }
-    public DateTime CreatedAt { get; }
-}

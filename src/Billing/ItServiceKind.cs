@@ -1,0 +1,3 @@
+namespace velrora.pro.api.Billing;
+
+public enum ItServiceKind { OneTime, RecurringMonthly }

@@ -1,0 +1,3 @@
+namespace velrora.pro.api.Dns;
+
+public enum DomainState { }

@@ -1,0 +1,3 @@
+namespace velrora.pro.api.Execution;
+
+public class PendingTariffChange { }

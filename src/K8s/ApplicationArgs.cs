@@ -1,0 +1,3 @@
+namespace velrora.pro.api.K8s;
+
+public class ApplicationArgs { }

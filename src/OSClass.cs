@@ -1,0 +1,3 @@
+namespace velrora.pro.api;
+
+public enum OSClass { UNIX, WINDOWS }

@@ -1,0 +1,3 @@
+namespace velrora.pro.api.Opennebula;
+
+public class Host { }

@@ -1,0 +1,3 @@
+namespace velrora.pro.api.Requests;
+
+public class CreateAnounceRequest { }

@@ -1,7 +1,0 @@
-namespace velrora.pro.api.Requests
-{
-    public class CreateAppRequest
-    {
-        public string DomainName { get; set; }
-    }
-}
