@@ -12,7 +12,7 @@ public class MessageTests
     [Fact]
     public void LogMessages_ReadTheServiceInEachLanguage()
     {
-        var vps = new ServiceInstance { ExecDetails = [new("IPv4_Address", "10.1.2.3")], Details = [new("OperationSystem", "debian12")] };
+        var vps = new ServiceInstance { ExecDetails = [new("ipv4_address", "10.1.2.3")], Details = [new("OperationSystem", "debian12")] };
 
         Assert.Equal("Virtual server created and started (IP: 10.1.2.3)", vps.VPS_CREATED());
         Assert.Equal("Виртуальный сервер создан и запущен в работу (IP: 10.1.2.3)", vps.VPS_CREATED("ru-RU"));

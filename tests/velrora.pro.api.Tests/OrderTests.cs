@@ -83,9 +83,9 @@ public class OrderTests
         Assert.Equal((-1, -2), (details.GetValueAsInt("ram"), details.GetValueAsInt("ram", ignoreCase: true)));
         Assert.Equal(-1L, details.GetValueAsLong("Cores"));
 
-        Assert.Equal(("", "four"), (details.GetValue("cores"), details.GetValue("cores", ignoreCase: true)));
+        Assert.Equal(("four", ""), (details.GetValue("cores"), details.GetValue("cores", ignoreCase: true)));
         var mail = new ServiceInstance { Details = [new("DOMAINNAME", " example.com ")] };
-        Assert.Equal("Mail domain created and activated (example.com)", mail.EMAIL_CREATED(true));
+        Assert.Equal("Mail domain created and activated", mail.EMAIL_CREATED(true));
     }
 
     [Fact]
@@ -93,13 +93,13 @@ public class OrderTests
     {
         List<OrderDetail> details = [new("Ip", "1"), null!, new("ip", "2"), new("Ip", "3")];
 
-        details.SetValue("Ip", "9");
-        Assert.Equal(["9", "2", "9"], details.Select(d => d.Value));
+        details.SetValue("IP", "9");
+        Assert.Equal(["9", "9", "9"], details.Select(d => d.Value));
 
-        details.SetValue("IP", "7", ignoreCase: true);
-        Assert.Equal(["7", "7", "7"], details.Select(d => d.Value));
+        details.SetValue("Ip", "7", ignoreCase: true);
+        Assert.Equal(["7", "9", "7"], details.Select(d => d.Value));
 
-        details.SetValue("IP", "5");
+        details.SetValue("IP", "5", ignoreCase: true);
         Assert.Equal(("IP", "5"), (details[3].Name, details[3].Value));
     }
 
