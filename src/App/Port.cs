@@ -19,7 +19,7 @@ public class Port
             case 1:
                 return $"{source}:{Destination}";
             default:
-                return $"{source}-{source + Count}:{Destination}-{Destination + Count}";
+                return $"{source}-{source + Count - 1}:{Destination}-{Destination + Count - 1}";
         }
     }
 }

@@ -51,7 +51,6 @@ public class TariffPlan
     /// </summary>
     [JsonConverter(typeof(DateFormatConverter))]
     [Display(Name = "End date")]
-    [RegularExpression(@"^\d{4}-(0[1-9]|1[0-2])-(0[1-9]|[12][0-9]|3[01])$", ErrorMessage = "Valid date format is YYYY-MM-DD")]
     public DateTime? ValidTo { get; set; }
 
     [JsonConverter(typeof(JsonStringEnumConverter))]

@@ -19,14 +19,14 @@ namespace velrora.pro.api.Extensions
         public static long ToUnixTime(this DateTime date)
         {
             // Local and Unspecified kinds are shifted by the local offset; the value FromUnixTime
-            // returns has Unspecified kind and holds UTC time.
+            // returns has Utc kind, so it converts back unchanged.
             var dateOffset = new DateTimeOffset(date);
             return dateOffset.ToUnixTimeSeconds();
         }
 
         public static DateTime FromUnixTime(this Int64 unixTime)
         {
-            return DateTimeOffset.FromUnixTimeSeconds(unixTime).DateTime;
+            return DateTimeOffset.FromUnixTimeSeconds(unixTime).UtcDateTime;
         }
     }
 }

@@ -28,7 +28,7 @@ namespace velrora.pro.api.Extensions
 
             if(splitted.Length > 1)
             {
-                result += " " + int.Parse(splitted[1]).ToWords(Humanizer.GrammaticalGender.Feminine, CultureInfo.GetCultureInfoByIetfLanguageTag(lang)) + " " + secondaryCurrency;
+                result += " " + int.Parse(splitted[1].PadRight(2, '0')).ToWords(Humanizer.GrammaticalGender.Feminine, CultureInfo.GetCultureInfoByIetfLanguageTag(lang)) + " " + secondaryCurrency;
             }
 
             return result;

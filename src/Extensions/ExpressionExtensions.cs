@@ -14,7 +14,7 @@ namespace velrora.pro.api.Extensions
         {
             var param = expr1.Parameters[0];
 
-            var visitor = new ReplaceExpressionVisitor(param);
+            var visitor = new ReplaceExpressionVisitor(param, expr2.Parameters[0]);
             var body1 = visitor.Visit(expr1.Body);
             var body2 = visitor.Visit(expr2.Body);
 
@@ -27,18 +27,20 @@ namespace velrora.pro.api.Extensions
     public class ReplaceExpressionVisitor : ExpressionVisitor
     {
         private readonly Expression _expression;
+        private readonly ParameterExpression _parameter;
 
-        public ReplaceExpressionVisitor(Expression expression)
+        public ReplaceExpressionVisitor(Expression expression, ParameterExpression parameter)
         {
             _expression = expression;
+            _parameter = parameter;
         }
 
         /// <summary>
-        /// Every parameter node is replaced, including those of lambdas nested in either body.
+        /// Only the given parameter is replaced; those of lambdas nested in either body stay.
         /// </summary>
         protected override Expression VisitParameter(ParameterExpression node)
         {
-            return _expression;
+            return node == _parameter ? _expression : node;
         }
     }
 }

@@ -54,7 +54,7 @@ namespace velrora.pro.api.K8s
         {
             var items = Items.Where(x => x.Name.ToLower().StartsWith(collection.ToLower() + ":")).Select(s => new OrderDetail()
             {
-                Name = s.Name.Replace(collection + ":", ""),
+                Name = s.Name.Substring(collection.Length + 1),
                 Value = s.Value
             });
             return items;

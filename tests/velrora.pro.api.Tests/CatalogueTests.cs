@@ -36,6 +36,8 @@ public class CatalogueTests
 
         Assert.Single(both.Parameters);
         Assert.Equal([false, true, false], new[] { 0, 3, 6 }.Select(both.Compile()));
+        Expression<Func<int[], bool>> many = xs => xs.Length > 1;
+        Assert.True(many.And(ys => ys.Any(y => y > 2)).Compile()([1, 3]));
     }
 
     const string Key = "ssh-ed25519 AAAAC3NzaC1lZDI1NTE5AAAAIAMWbOMkgjnVA9jiNm3ZNATuKjgcMhtRHgNmb7cyjiUs test@example";
@@ -146,7 +148,7 @@ public class CatalogueTests
             .AddDepend("db").AddDepends(["cache", "queue"]);
 
         Assert.Equal((3, 2, 3), (service.Volumes.Count, service.Ports.Count, service.Depends.Count));
-        Assert.Equal(["8080:80", "8443-8445:443-445"], service.Ports.Select(p => p.ToYaml(p.Destination == 80 ? 8080 : 8443)));
+        Assert.Equal(["8080:80", "8443-8444:443-444"], service.Ports.Select(p => p.ToYaml(p.Destination == 80 ? 8080 : 8443)));
         Assert.Equal(("", ""), (service.Ports[0].ToYaml(0), new Port { Destination = 80 }.ToYaml(8080)));
         Assert.Equal("https://npm.example:8443", new Npm { Hostname = "npm.example", Port = 8443 }.Url);
     }

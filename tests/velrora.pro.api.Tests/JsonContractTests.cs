@@ -1,3 +1,4 @@
+using System.ComponentModel.DataAnnotations;
 using System.Net;
 using System.Text.Json;
 using velrora.pro.api;
@@ -46,6 +47,8 @@ public class JsonContractTests
         var back = JsonSerializer.Deserialize<TariffPlan>(json)!;
         Assert.Equal((plan.ValidFrom, plan.BasePriceUnit, plan.CycleType, null), (back.ValidFrom, back.BasePriceUnit, back.CycleType, back.ValidTo));
         Assert.Equal((4m, 0.5m), (back.Rules[0].Tiers[0].MaxCount, back.Rules[0].Tiers[0].Price));
+        plan.ValidTo = new DateTime(2026, 12, 31);
+        Assert.True(Validator.TryValidateObject(plan, new ValidationContext(plan), null, true));
         Assert.Equal(new DateTime(2026, 2, 3), JsonSerializer.Deserialize<CopyTariffPlanRequest>("{\"Date\":\"2026-02-03\"}")!.Date);
     }
 

@@ -88,7 +88,7 @@ public class MessageTests
     {
         Assert.Equal("202501020304050007", new DateTime(2025, 1, 2, 3, 4, 5, 7).ToPresentString());
         Assert.Equal(1704067200L, new DateTime(2024, 1, 1, 0, 0, 0, DateTimeKind.Utc).ToUnixTime());
-        Assert.Equal(new DateTime(2024, 1, 1), 1704067200L.FromUnixTime());
+        Assert.Equal((new DateTime(2024, 1, 1), DateTimeKind.Utc), (1704067200L.FromUnixTime(), 1704067200L.FromUnixTime().Kind));
         Assert.Equal((0, 2), (DateHelper.MonthDifference(new DateTime(2025, 1, 31), new DateTime(2025, 2, 28)), DateHelper.MonthDifference(new DateTime(2025, 1, 15), new DateTime(2025, 3, 20))));
         Assert.Equal(0.99m, DateHelper.MonthDifferenceDecimal(new DateTime(2025, 1, 1), new DateTime(2025, 1, 31)));
     }

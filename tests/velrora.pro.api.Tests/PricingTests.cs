@@ -179,6 +179,7 @@ public class PricingTests
         Assert.Equal(216m, 100m.CostBetween(new DateTime(2025, 1, 15), new DateTime(2025, 3, 20)));
         Assert.Equal("двадцать один  рубль двадцать три  копейки", 21.23m.AmountInWord("ru", "RUB"));
         Assert.Equal("двадцать одна гривна две копейка", 21.02m.AmountInWords("ru", "гривна", "копейка"));
+        Assert.Equal("двенадцать гривна пятьдесят копейка", 12.5m.AmountInWords("ru", "гривна", "копейка"));
     }
 
     [Fact]
