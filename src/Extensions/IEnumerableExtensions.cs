@@ -49,16 +49,16 @@ namespace velrora.pro.api.Extensions
         /// </summary>
         /// <param name="details">Order detail list.</param>
         /// <param name="name">Detail name to look up.</param>
-        /// <param name="ignoreCase">Selects the name comparison mode.</param>
+        /// <param name="matchCase">True compares names exactly; false ignores case.</param>
         /// <returns>Matched value string or empty string when not found.</returns>
-        public static string GetValue(this List<OrderDetail> details, string name, bool ignoreCase = false)
+        public static string GetValue(this List<OrderDetail> details, string name, bool matchCase = false)
         {
             if (details == null || string.IsNullOrEmpty(name))
             {
                 return string.Empty;
             }
 
-            var comparison = ignoreCase ? StringComparison.Ordinal : StringComparison.OrdinalIgnoreCase;
+            var comparison = matchCase ? StringComparison.Ordinal : StringComparison.OrdinalIgnoreCase;
             // Null entries are skipped and the first name match wins. A match with a null Value
             // gives an empty string, as does no match.
             return details.FirstOrDefault(x => x != null && string.Equals(x.Name, name, comparison))?.Value ?? string.Empty;
@@ -104,8 +104,8 @@ namespace velrora.pro.api.Extensions
         /// <param name="details">Order detail list (modified in place).</param>
         /// <param name="name">Detail name to set.</param>
         /// <param name="value">Detail value to set.</param>
-        /// <param name="ignoreCase">Selects the name comparison mode.</param>
-        public static void SetValue(this List<OrderDetail> details, string name, string value, bool ignoreCase = false)
+        /// <param name="matchCase">True compares names exactly; false ignores case.</param>
+        public static void SetValue(this List<OrderDetail> details, string name, string value, bool matchCase = false)
         {
             if (details == null)
             {
@@ -121,7 +121,7 @@ namespace velrora.pro.api.Extensions
             // equal.
             foreach (var detail in details)
             {
-                if (ignoreCase ? detail.Name == name : string.Equals(detail.Name, name, StringComparison.OrdinalIgnoreCase))
+                if (matchCase ? detail.Name == name : string.Equals(detail.Name, name, StringComparison.OrdinalIgnoreCase))
                 {
                     detail.Value = value;
                     found = true;

@@ -83,7 +83,7 @@ public class OrderTests
         Assert.Equal((-1, -2), (details.GetValueAsInt("ram"), details.GetValueAsInt("ram", ignoreCase: true)));
         Assert.Equal(-1L, details.GetValueAsLong("Cores"));
 
-        Assert.Equal(("four", ""), (details.GetValue("cores"), details.GetValue("cores", ignoreCase: true)));
+        Assert.Equal(("four", ""), (details.GetValue("cores"), details.GetValue("cores", matchCase: true)));
         var mail = new ServiceInstance { Details = [new("DOMAINNAME", " example.com ")] };
         Assert.Equal("Mail domain created and activated", mail.EMAIL_CREATED(true));
     }
@@ -96,10 +96,10 @@ public class OrderTests
         details.SetValue("IP", "9");
         Assert.Equal(["9", "9", "9"], details.Select(d => d.Value));
 
-        details.SetValue("Ip", "7", ignoreCase: true);
+        details.SetValue("Ip", "7", matchCase: true);
         Assert.Equal(["7", "9", "7"], details.Select(d => d.Value));
 
-        details.SetValue("IP", "5", ignoreCase: true);
+        details.SetValue("IP", "5", matchCase: true);
         Assert.Equal(("IP", "5"), (details[3].Name, details[3].Value));
     }
 
