@@ -36,8 +36,8 @@ namespace velrora.pro.api.Extensions
 
         static string ConvertCurrencyToWords(decimal number)
         {
-            string currencySingleUah = "рублей";
-            string currencySingleCents = "копеек";
+            string integerCurrency = "рублей";
+            string fractionalCurrency = "копеек";
 
             // Both parts truncate, so 12.345 gives 12 and 34.
             long integerPart = (long)number;
@@ -56,25 +56,25 @@ namespace velrora.pro.api.Extensions
                 // 21; a last digit of 2–4 outside the teens takes the second form, as in 23 but
                 // not 13; all others keep the default, and the hundredths follow the same rule
                 // below.
-                currencySingleUah = "рубль";
+                integerCurrency = "рубль";
             }
             else if (integerPart % 10 >= 2 && integerPart % 10 <= 4 && (integerPart % 100 < 10 || integerPart % 100 >= 20))
             {
-                currencySingleUah = "рубля";
+                integerCurrency = "рубля";
             }
 
             // Слова для копійок
             if (fractionalPart % 10 == 1 && fractionalPart % 100 != 11)
             {
-                currencySingleCents = "копейка";
+                fractionalCurrency = "копейка";
             }
             else if (fractionalPart % 10 >= 2 && fractionalPart % 10 <= 4 && (fractionalPart % 100 < 10 || fractionalPart % 100 >= 20))
             {
-                currencySingleCents = "копейки";
+                fractionalCurrency = "копейки";
             }
 
             // Результат
-            return $"{integerWords} {currencySingleUah} {fractionalWords} {currencySingleCents}";
+            return $"{integerWords} {integerCurrency} {fractionalWords} {fractionalCurrency}";
         }
 
         static string[] units = {"ноль", "один", "два", "три", "четыре", "пять", "шесть", "семь", "восемь", "девять", "десять",

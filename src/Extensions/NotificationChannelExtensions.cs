@@ -25,7 +25,7 @@ namespace velrora.pro.api.Extensions
         /// <returns>True if the channel flag is set; otherwise false.</returns>
         public static bool HasChannel(this int value, NotificationChannel channel)
         {
-            string binary = value.ToString().PadLeft(8, '0');
+            string digits = value.ToString().PadLeft(8, '0');
 
             // The index of the channel's '1' selects the digit to test. For value 110 and channel
             // 10 the texts are "00000110" and "00000010", the index is 6 and the digit is '1', so
@@ -33,7 +33,7 @@ namespace velrora.pro.api.Extensions
             // Substring throws ArgumentOutOfRangeException.
             int powerOfChannel = ((int)channel).ToString().PadLeft(8, '0').IndexOf('1');
 
-            return binary.Substring(powerOfChannel, 1) == "1";
+            return digits.Substring(powerOfChannel, 1) == "1";
         }
 
         /// <summary>
@@ -173,14 +173,14 @@ namespace velrora.pro.api.Extensions
         {
             List<NotificationChannel> res = new();
 
-            string binary = value.ToString().PadLeft(8, '0');
+            string digits = value.ToString().PadLeft(8, '0');
 
-            for (int i = binary.Length - 1; i >= 0; i--)
+            for (int i = digits.Length - 1; i >= 0; i--)
             {
                 // Scans from the last digit to the first and right-pads each digit to length 8 - i
                 // to restore its place value. For value 110, index 7 gives 0, index 6 gives "10" =
                 // 10 and index 5 gives "100" = 100, so the result is [10, 100].
-                int chan = Convert.ToInt32(binary.Substring(i, 1).PadRight(8 - i, '0'));
+                int chan = Convert.ToInt32(digits.Substring(i, 1).PadRight(8 - i, '0'));
                 
                 if (chan != 0)
                 {

@@ -108,9 +108,9 @@ namespace velrora.pro.api.Extensions
             // Exclude the base subscription rule here because it has been evaluated above
             // with the selected prepay multiplier. Re-evaluating the unadjusted value will
             // double-bill prepaid orders (for example 1 month period + 1 account).
-            var paramaterRules = tariff.Rules.Where(r => !r.IsInformational && !r.ParameterName.Equals("BaseSubscription", StringComparison.CurrentCultureIgnoreCase));
+            var parameterRules = tariff.Rules.Where(r => !r.IsInformational && !r.ParameterName.Equals("BaseSubscription", StringComparison.CurrentCultureIgnoreCase));
 
-            foreach (var rule in paramaterRules)
+            foreach (var rule in parameterRules)
             {
                 // Rules whose parameter is missing from Details add no line.
                 if (request.Details.TryGetValue(rule.ParameterName, out var requestedValue))
@@ -157,13 +157,12 @@ namespace velrora.pro.api.Extensions
                         else if (rule.PricingModel == PricingModel.TieredGraduated)
                         {
                             // Graduated pricing: split units by tier ranges and apply each range price independently.
-                            decimal remainingToBill = 0;
-                            // remainingToBill holds the units already billed by lower tiers. Tiers
-                            // are taken by MinCount, but only MaxCount bounds how many units each
-                            // tier takes.
+                            decimal alreadyBilled = 0;
+                            // Tiers are taken by MinCount, but only MaxCount bounds how many units
+                            // each tier takes.
                             foreach (var tier in rule.Tiers.OrderBy(t => t.MinCount).ToList())
                             {
-                                if (remainingToBill >= billed) break;
+                                if (alreadyBilled >= billed) break;
 
                                 // Calculate how many units fall inside the current tier range (if any are left).
                                 decimal tierCapacity = (tier.MaxCount == null) ? billed : Math.Min(billed, tier.MaxCount.Value);
@@ -171,7 +170,7 @@ namespace velrora.pro.api.Extensions
                                 // billed 60, multiplier 1: the first tier takes 10 (cost 10), the
                                 // second takes 50 − 10 = 40 (32), the third takes 60 − 50 = 10
                                 // (5), for 47 in total.
-                                decimal unitsInTier = tierCapacity - remainingToBill;
+                                decimal unitsInTier = tierCapacity - alreadyBilled;
 
                                 // A tier whose bound does not exceed the units already billed adds
                                 // nothing and is skipped.
@@ -194,7 +193,7 @@ namespace velrora.pro.api.Extensions
                                     // The running count makes each later tier start where the
                                     // previous one stopped, and the break above stops once all
                                     // billed units are assigned.
-                                    remainingToBill += unitsInTier;
+                                    alreadyBilled += unitsInTier;
                                 }
                             }
                         }

@@ -247,8 +247,8 @@ namespace velrora.pro.api.Extensions
             }
             else
             {
-                var priceforPeriod = baseRule?.Tiers?.FirstOrDefault()?.Price;
-                unitPrice = priceforPeriod ?? tariff.BasePrice;
+                var priceForPeriod = baseRule?.Tiers?.FirstOrDefault()?.Price;
+                unitPrice = priceForPeriod ?? tariff.BasePrice;
             }
 
             // BasePrice replaces a sell price of zero or less only when there is no

@@ -29,9 +29,9 @@ namespace velrora.pro.api.Extensions
             // index is 5 and the digit there is '1', so the result is true. A role whose text has
             // no '1' makes IndexOf return -1, and Substring then throws
             // ArgumentOutOfRangeException.
-            string binary = value.ToString().PadLeft(8, '0');
+            string digits = value.ToString().PadLeft(8, '0');
             int powerOfRole = ((int)role).ToString().PadLeft(8, '0').IndexOf('1');
-            return binary.Substring(powerOfRole, 1) == "1";
+            return digits.Substring(powerOfRole, 1) == "1";
         }
         
         /// <summary>
@@ -44,9 +44,9 @@ namespace velrora.pro.api.Extensions
         {
             // Uses the same digit lookup as HasRole but tests for '0', so a digit other than '0'
             // or '1' makes both HasRole and NotHaveRole return false.
-            string binary = value.ToString().PadLeft(8, '0');
+            string digits = value.ToString().PadLeft(8, '0');
             int powerOfRole = ((int)role).ToString().PadLeft(8, '0').IndexOf('1');
-            return binary.Substring(powerOfRole, 1) == "0";
+            return digits.Substring(powerOfRole, 1) == "0";
         }
 
         /// <summary>
@@ -188,19 +188,19 @@ namespace velrora.pro.api.Extensions
         {
             List<SystemRole> roles = new();
 
-            string binary = value.ToString().PadLeft(8, '0');
+            string digits = value.ToString().PadLeft(8, '0');
 
-            for (int i = binary.Length - 1; i >= 0; i--)
+            for (int i = digits.Length - 1; i >= 0; i--)
             {
                 // Walks from the last digit to the first. The digit at index i is padded on the
                 // right to length 8 - i, which turns it back into its place value. For value 101,
                 // index 7 gives "1" = 1, index 6 gives "00" = 0 and index 5 gives "100" = 100, so
                 // the result is [1, 100], smallest role first.
-                int bit = Convert.ToInt32(binary.Substring(i, 1).PadRight(8 - i, '0'));
-                if (bit != 0)
+                int role = Convert.ToInt32(digits.Substring(i, 1).PadRight(8 - i, '0'));
+                if (role != 0)
                 {
                     // The cast does not check that the number is a defined SystemRole member.
-                    roles.Add((SystemRole)bit);
+                    roles.Add((SystemRole)role);
                 }
             }
 
@@ -211,16 +211,16 @@ namespace velrora.pro.api.Extensions
         /// Checks whether the provided mode flag set includes a TG mode flag.
         /// </summary>
         /// <param name="value">Bitmask integer.</param>
-        /// <param name="role">TGMODE flag to test.</param>
+        /// <param name="mode">TGMODE flag to test.</param>
         /// <returns>True if the TG mode flag is present.</returns>
-        public static bool HasTGMode(this int value, TGMODE role)
+        public static bool HasTGMode(this int value, TGMODE mode)
         {
             // Same digit test as HasRole on 3-digit padded text, so only mode values up to 100
             // fit. For value 11 and mode 10 the texts are "011" and "010", the index is 1 and the
             // digit is '1', so the result is true.
-            string binary = value.ToString().PadLeft(3, '0');
-            int powerOfRole = ((int)role).ToString().PadLeft(3, '0').IndexOf('1');
-            return binary.Substring(powerOfRole, 1) == "1";
+            string digits = value.ToString().PadLeft(3, '0');
+            int powerOfMode = ((int)mode).ToString().PadLeft(3, '0').IndexOf('1');
+            return digits.Substring(powerOfMode, 1) == "1";
         }
     }
 }

@@ -1583,14 +1583,14 @@ namespace velrora.pro.api.Extensions
 		/// </summary>
 		public static string SERVICE_TRANSFER_COMPLETED(string fromEmail, string toEmail, string adminEmail, string clientIp, string lang = "en")
 		{
-			// kind holds the trimmed clientIp. When clientIp is blank, it holds the literal
+			// ipText holds the trimmed clientIp. When clientIp is blank, it holds the literal
 			// "unknown", which is not translated.
-			string kind = string.IsNullOrWhiteSpace(clientIp) ? "unknown" : clientIp.Trim();
+			string ipText = string.IsNullOrWhiteSpace(clientIp) ? "unknown" : clientIp.Trim();
 			return LanguageExtensions.NormalizeLang(lang) switch
 			{
-				"uk" => $"Право власності на послугу передано від {fromEmail} до {toEmail} (ініціював {adminEmail}, підтверджено кодом з e-mail, IP {kind})",
-				"ru" => $"Право собственности на услугу передано от {fromEmail} к {toEmail} (инициировал {adminEmail}, подтверждено кодом из e-mail, IP {kind})",
-				_ => $"Service ownership transferred from {fromEmail} to {toEmail} (initiated by {adminEmail}, confirmed via email code from IP {kind})",
+				"uk" => $"Право власності на послугу передано від {fromEmail} до {toEmail} (ініціював {adminEmail}, підтверджено кодом з e-mail, IP {ipText})",
+				"ru" => $"Право собственности на услугу передано от {fromEmail} к {toEmail} (инициировал {adminEmail}, подтверждено кодом из e-mail, IP {ipText})",
+				_ => $"Service ownership transferred from {fromEmail} to {toEmail} (initiated by {adminEmail}, confirmed via email code from IP {ipText})",
 			};
 		}
 
