@@ -184,7 +184,7 @@ public class AdminServiceTransferSearchItem
     public string DomainName { get; set; }
 
     /// <summary>Адреса для отображения.</summary>
-    public System.Collections.Generic.List<string> IpAddresses { get; set; } = new System.Collections.Generic.List<string>();
+    public List<string> IpAddresses { get; set; } = new List<string>();
 
     /// <summary>Дата окончания услуги.</summary>
     public DateTime? ActiveTo { get; set; }
@@ -203,11 +203,11 @@ public class AdminServiceTransferSearchItem
     /// BlockReasons and Warnings start as empty lists, so readers can iterate them without a null
     /// check unless null is assigned.
     /// </summary>
-    public System.Collections.Generic.List<string> BlockReasons { get; set; } = new System.Collections.Generic.List<string>();
+    public List<string> BlockReasons { get; set; } = new List<string>();
 
     /// <summary>Идентификатор активного процесса перемещения.</summary>
     public string ActiveTransferId { get; set; }
-    public System.Collections.Generic.List<string> Warnings { get; set; } = new System.Collections.Generic.List<string>();
+    public List<string> Warnings { get; set; } = new List<string>();
 
     /// <summary>Домен услуги зарегистрирован через регистратора.</summary>
     public bool IsDomainWithRegistrar { get; set; }

@@ -76,13 +76,13 @@ public class Tariff
     public decimal GetBaseCost(int months = 1)
     {
         // Discount rate per month: 0.5 percent for every label except dns, which gets none.
-        var percent = Label == "dns" ? 0 : (decimal)0.5;
+        var percent = Label == "dns" ? 0 : 0.5m;
         // A single month is never discounted; longer periods get months times the rate, e.g. 12
         // months gives 6 percent.
         var prc = months == 1 ? 0 : months * percent;
         // Example: BaseCost 10 for 12 months is 120 minus 120/100*6 = 7.2, giving 112.8, rounded
         // to four decimals with Math.Round's default midpoint-to-even rule.
-        return Convert.ToDecimal(Math.Round(BaseCost * months - (BaseCost * months) / 100 * prc, 4));
+        return Math.Round(BaseCost * months - (BaseCost * months) / 100 * prc, 4);
     }
 
     /// <summary>

@@ -33,8 +33,7 @@ namespace velrora.pro.api.Extensions
 
             // Dividing as double avoids integer truncation before rounding up: 45 rows with
             // pageSize 20 gives 2.25, so 3 pages, and 0 rows gives 0 pages.
-            double pageCount = ((double)result.RowCount / (double)pageSize);
-            result.PageCount = (int)Math.Ceiling(pageCount);
+            result.PageCount = (int)Math.Ceiling((double)result.RowCount / pageSize);
 
             result.Results = new();
             // AddRange enumerates the query here, so a deferred query runs at this point and its

@@ -22,7 +22,7 @@ namespace velrora.pro.api.K8s
             if (item != null)
                 item.Value = value;
             else
-                Items.Add(new OrderDetail() { Name = key, Value = value.ToString() });
+                Items.Add(new OrderDetail() { Name = key, Value = value });
             return this;
         }
 
@@ -45,19 +45,17 @@ namespace velrora.pro.api.K8s
 
         public IEnumerable<string> GetCollection(string collection)
         {
-            var items = Items.Where(x => x.Name.ToLower() == collection.ToLower()).Select(s => s.Value);
-            return items;
+            return Items.Where(x => x.Name.ToLower() == collection.ToLower()).Select(s => s.Value);
         }
 
         // collection:key, value - метод выбирает только объекты коллекции collection и возвращает их с Name = key/value
         public IEnumerable<OrderDetail> GetCollectionArgs(string collection)
         {
-            var items = Items.Where(x => x.Name.ToLower().StartsWith(collection.ToLower() + ":")).Select(s => new OrderDetail()
+            return Items.Where(x => x.Name.ToLower().StartsWith(collection.ToLower() + ":")).Select(s => new OrderDetail()
             {
                 Name = s.Name.Substring(collection.Length + 1),
                 Value = s.Value
             });
-            return items;
         }
 
         // добавляет в коллекцию collection объекта с ключем {collection}:{key} и значением value

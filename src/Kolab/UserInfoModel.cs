@@ -54,8 +54,7 @@ namespace velrora.pro.api.Kolab
 			try
 			{
 				byte[] b = Convert.FromBase64String(val);
-				var s = System.Text.Encoding.UTF8.GetString(b);
-				return s;
+				return System.Text.Encoding.UTF8.GetString(b);
 			}
 			catch
 			{
