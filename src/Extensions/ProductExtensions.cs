@@ -77,7 +77,7 @@ namespace velrora.pro.api.Extensions
             {
                 BillingTimeUnit.Hour => 1m,
                 BillingTimeUnit.Day => 1m / 24m,
-                BillingTimeUnit.Month => 1m / 730m,
+                BillingTimeUnit.Month => 1m / HoursPerMonth,
                 BillingTimeUnit.Year => 1m / 8760m,
                 _ => 1m
             };
@@ -123,12 +123,10 @@ namespace velrora.pro.api.Extensions
             // OrderBy on a bool puts false first, so a non-informational rule wins over an
             // informational rule with the same name. Because the sort is stable, equal rules keep
             // their list order.
-            var tariffRules = rules
+            return rules
                 .Where(x => string.Equals(x.ParameterName, name, StringComparison.OrdinalIgnoreCase))
                 .OrderBy(x => x.IsInformational)
                 .FirstOrDefault();
-
-            return tariffRules;
         }
 
         /// <summary>
@@ -146,12 +144,10 @@ namespace velrora.pro.api.Extensions
 
             // Same selection as the TariffPlan overload: non-informational rules come first, then
             // list order.
-            var tariffRules = rules
+            return rules
                 .Where(x => string.Equals(x.ParameterName, name, StringComparison.OrdinalIgnoreCase))
                 .OrderBy(x => x.IsInformational)
                 .FirstOrDefault();
-
-            return tariffRules;
         }
 
         /// <summary>
