@@ -1,6 +1,3 @@
-using velrora.pro.api.Billing;
-using System;
-
 namespace velrora.pro.api
 {
     public enum BillingEventType

@@ -1,6 +1,3 @@
-using System;
-using System.Collections.Generic;
-
 namespace velrora.pro.api
 {
     public enum TransactionType
