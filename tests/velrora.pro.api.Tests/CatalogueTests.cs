@@ -10,7 +10,7 @@ using velrora.pro.api.Kolab;
 
 namespace velrora.pro.api.Tests;
 
-// Jobs 16 to 23 and 25: OS catalogue, predicates, SSH fingerprints, backup retention, IPv4 math,
+// The OS catalogue, predicates, SSH fingerprints, backup retention, IPv4 math,
 // counterparty snapshots, meta keys, the app stack builder and the mail directory line.
 public class CatalogueTests
 {

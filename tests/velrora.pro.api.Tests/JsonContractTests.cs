@@ -7,7 +7,7 @@ using velrora.pro.api.Requests;
 
 namespace velrora.pro.api.Tests;
 
-// Job 24: the API envelope and the JSON contracts.
+// The API envelope and the JSON contracts.
 public class JsonContractTests
 {
     [Fact]

@@ -5,7 +5,7 @@ using velrora.pro.api.Extensions;
 
 namespace velrora.pro.api.Tests;
 
-// Jobs 1 to 5 and 15: event log messages, language buckets, role and channel sets, notification
+// Event log messages, language buckets, role and channel sets, notification
 // delays and dates.
 public class MessageTests
 {

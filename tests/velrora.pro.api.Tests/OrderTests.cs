@@ -8,7 +8,7 @@ using velrora.pro.api.K8s;
 
 namespace velrora.pro.api.Tests;
 
-// Jobs 10 to 13: tariff change of an order, the process-wide service provider, order details and
+// The tariff change of an order, the process-wide service provider, order details and
 // application requests. The provider is process-wide, so the tests that set it share this class.
 public class OrderTests
 {

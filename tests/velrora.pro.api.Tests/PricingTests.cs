@@ -4,7 +4,7 @@ using velrora.pro.api.Extensions;
 
 namespace velrora.pro.api.Tests;
 
-// Jobs 6 to 9 and 14: order estimates, tariff plan pricing, service cost, classic tariffs, proration.
+// Order estimates, tariff plan pricing, service cost, classic tariffs, proration.
 public class PricingTests
 {
     static PricingTier Tier(decimal min, decimal? max, decimal price) => new() { MinCount = min, MaxCount = max, Price = price };
